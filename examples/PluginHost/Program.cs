@@ -26,7 +26,8 @@ namespace PluginHost
                 Console.WriteLine("UpdateUrl: " + plugin.UpdateUrl);
                 Console.WriteLine("Signed: " + plugin.Signed);
                 Console.WriteLine("PlType: " + plugin.PlType);
-                Console.WriteLine("Icon: " + plugin.Icon.Width + "x" + plugin.Icon.Height);
+                System.Drawing.Image icon = plugin.Icon;
+                Console.WriteLine("Icon: " + icon.Width + "x" + icon.Height);
                 if (plugin.Link != null)
                 {
                     plugin.Link.Click(plugin, EventArgs.Empty);
