@@ -49,7 +49,7 @@ namespace Tests
             Assert.Equal(1, (int)PluginType.Debuggger);
             Assert.Equal(2, (int)PluginType.Link);
             Assert.Equal(3, (int)PluginType.Communication);
-            Assert.Equal(5, Enum.GetValues(typeof(PluginType)).Cast<int>().Distinct().Count());
+            Assert.Equal(4, Enum.GetValues(typeof(PluginType)).Cast<int>().Distinct().Count());
         }
 
         [Fact]
@@ -60,7 +60,7 @@ namespace Tests
             Assert.Equal("Facebook", plugin.Name);
             Assert.Equal("ExampleSoft", plugin.Author);
             Assert.Equal("Sample plugin", plugin.Description);
-            Assert.Equal(PluginType.Preload, plugin.PlType);
+            Assert.Equal(PluginType.Link, plugin.PlType);
             Assert.True(plugin.Icon.Width > 0 && plugin.Icon.Height > 0);
             Assert.Same(plugin.Link, plugin.Link);
             plugin.Link.Click(plugin, EventArgs.Empty);

@@ -137,7 +137,7 @@ namespace DSP
     /// The numeric values are part of the contract, so existing members must keep their numbers
     /// when new ones are added.
     /// </summary>
-    public enum PluginType { Translator = 0, Debuggger = 1, Link = 2, Communication = 3, Preload = 4 }
+    public enum PluginType { Translator = 0, Debuggger = 1, Link = 2, Communication = 3 }
 
     public interface ITranslator
     {

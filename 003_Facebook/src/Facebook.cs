@@ -63,7 +63,7 @@ namespace Facebook
 
         public PluginType PlType
         {
-            get { return PluginType.Preload; }
+            get { return PluginType.Link; }
         }
 
 

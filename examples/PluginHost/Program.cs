@@ -28,7 +28,7 @@ namespace PluginHost
                 Console.WriteLine("PlType: " + plugin.PlType);
                 System.Drawing.Image icon = plugin.Icon;
                 Console.WriteLine("Icon: " + icon.Width + "x" + icon.Height);
-                if (plugin.Link != null)
+                if (plugin.PlType == PluginType.Link)
                 {
                     plugin.Link.Click(plugin, EventArgs.Empty);
                 }
